@@ -9,7 +9,7 @@ using Ramco.VW.RT.State;
 namespace ezwizard
 {
     [Serializable]
-    internal sealed class ezwizard : CILBO
+    internal sealed partial class ezwizard : CILBO
     {
         
         /// <summary>

@@ -1,7 +1,7 @@
 namespace ezwizard
 {
 	using System;
-	using Norvano.VW.RT.Web.Core;
+	using Ramco.VW.RT.Web.Core;
 	sealed partial class ezwizard : CILBO 
 	{
 		/// <summary>
@@ -16,7 +16,7 @@ namespace ezwizard
 			Int64 iLoadID = 0;
 			bool blnRet = false ;
 
-			Norvano.VW.RT.Web.Controls.IControl ctl;
+			Ramco.VW.RT.Web.Controls.IControl ctl;
 			string sValue;
 			string[] val;
 			
