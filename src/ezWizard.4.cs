@@ -430,7 +430,6 @@ namespace ezwizard
                 m_condspnew_wizardname.SetIdentity("dspnew_wizardname", ControlType.Edit);
                 _wizard1.AddControl("dspnew_wizardname");
                 m_conTree.SetIdentity("tree", ControlType.Multiline);
-                _mainpage.AddControl("tree");
             }
             catch (Exception exc)
             {

@@ -180,10 +180,7 @@ namespace Ramco.VW.RT.Web.Core
 		/// <summary>Renders the tab's controls; the main page ("") renders every tab.</summary>
 		public virtual void GetScreenData(string sTabName, XmlNode nodeScreenInfo)
 		{
-			XmlElement eltCtrlInfo = GetControlInfoElement(nodeScreenInfo.OwnerDocument, nodeScreenInfo);
-			IEnumerable<Tab> tabs = sTabName == string.Empty ? m_Tabs : new List<Tab> { (Tab)GetTabControl(sTabName) };
-			foreach (Tab tab in tabs)
-				RenderTab(tab, eltCtrlInfo);
+			RenderTabs(sTabName, nodeScreenInfo);
 		}
 
 		/// <summary>
@@ -194,7 +191,7 @@ namespace Ramco.VW.RT.Web.Core
 		{
 			if (string.CompareOrdinal(GetContextValue("ICT_INLINE_TAB") as string, "1") == 0)
 				return;
-			GetScreenData(sTabName, nodeScreenInfo);
+			RenderTabs(sTabName, nodeScreenInfo);
 		}
 
 		/// <summary>
@@ -223,14 +220,17 @@ namespace Ramco.VW.RT.Web.Core
 			}
 		}
 
-		private void RenderTab(Tab tab, XmlElement eltCtrlInfo)
+		private void RenderTabs(string sTabName, XmlNode nodeScreenInfo)
 		{
-			foreach (string sControlID in tab.Controls)
-			{
-				Edit ctrl = GetControlX(sControlID) as Edit;
-				if (ctrl != null && eltCtrlInfo.SelectSingleNode("c[@n='" + sControlID + "']") == null)
-					ctrl.RenderAsXML(RenderType.RENDER_DATA, eltCtrlInfo);
-			}
+			XmlElement eltCtrlInfo = GetControlInfoElement(nodeScreenInfo.OwnerDocument, nodeScreenInfo);
+			IEnumerable<Tab> tabs = sTabName == string.Empty ? m_Tabs : new List<Tab> { (Tab)GetTabControl(sTabName) };
+			foreach (Tab tab in tabs)
+				foreach (string sControlID in tab.Controls)
+				{
+					Edit ctrl = GetControlX(sControlID) as Edit;
+					if (ctrl != null && eltCtrlInfo.SelectSingleNode("c[@n='" + sControlID + "']") == null)
+						ctrl.RenderAsXML(RenderType.RENDER_DATA, eltCtrlInfo);
+				}
 		}
 
 		private static XmlElement ChildElement(XmlDocument xmlDom, XmlNode nodeParent, string sName)
