@@ -83,10 +83,9 @@ namespace Ramco.VW.RT.Web.Controls
 		/// <summary>All rows of one view, as a multi-row service segment reads them.</summary>
 		public IList<string> GetColumn(string sViewName)
 		{
-			List<string> rows = Rows(sViewName);
 			List<string> result = new List<string>();
-			for (int i = 0; i < RowCount; i++)
-				result.Add(i < rows.Count ? rows[i] : string.Empty);
+			for (long row = 0; row < RowCount; row++)
+				result.Add(GetControlValue(sViewName, row));
 			return result;
 		}
 

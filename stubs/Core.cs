@@ -130,10 +130,7 @@ namespace Ramco.VW.RT.Web.Core
 
 		protected bool ExecuteService(IServiceExecutor serviceExecutor, string sServiceName)
 		{
-			IServiceExecutor executor = serviceExecutor ?? Session.GetServiceExecutor();
-			if (serviceExecutor == null)
-				executor.SetExecutionContext(ActivityName, sServiceName, ActivityName, ILBOCode);
-			return executor.ExecuteService();
+			return Executor(serviceExecutor, sServiceName).ExecuteService();
 		}
 
 		protected virtual IAsyncResult BeginExecuteService(AsyncCallback cb, VWRequestState reqState)
@@ -143,15 +140,22 @@ namespace Ramco.VW.RT.Web.Core
 
 		protected IAsyncResult BeginExecuteService(AsyncCallback cb, VWRequestState reqState, IServiceExecutor serviceExecutor)
 		{
-			IServiceExecutor executor = serviceExecutor ?? Session.GetServiceExecutor();
-			if (serviceExecutor == null)
-				executor.SetExecutionContext(ActivityName, reqState.ServiceName, ActivityName, ILBOCode);
-			return executor.BeginExecuteService(cb, reqState);
+			return Executor(serviceExecutor, reqState.ServiceName).BeginExecuteService(cb, reqState);
 		}
 
 		protected virtual bool EndExecuteService(IAsyncResult ar)
 		{
-			return ((VWAsyncResult)ar).Succeeded;
+			return Session.GetServiceExecutor().EndExecuteService(ar);
+		}
+
+		/// <summary>The executor given, or a new one with no bindings for the named service.</summary>
+		private IServiceExecutor Executor(IServiceExecutor serviceExecutor, string sServiceName)
+		{
+			if (serviceExecutor != null)
+				return serviceExecutor;
+			IServiceExecutor executor = Session.GetServiceExecutor();
+			executor.SetExecutionContext(ActivityName, sServiceName, ActivityName, ILBOCode);
+			return executor;
 		}
 
 		/// <summary>The "ci" element under the screen info, created when missing.</summary>
