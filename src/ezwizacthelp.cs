@@ -1237,7 +1237,7 @@ namespace ezwizard
 					#endregion
 					if (iEDKEIExists) 
 					{
-						base.ExecuteService(serviceExecutor, sServiceName);
+						return base.ExecuteService(serviceExecutor, sServiceName);
 					}
 					else
 					{
@@ -1272,7 +1272,7 @@ namespace ezwizard
 					#endregion
 					if (iEDKEIExists) 
 					{
-						base.ExecuteService(serviceExecutor, sServiceName);
+						return base.ExecuteService(serviceExecutor, sServiceName);
 					}
 					else
 					{
@@ -1641,7 +1641,7 @@ namespace ezwizard
 
 						//To identify when it is a HELP/NOTHELP task
                         //GetContextValue("ICT_PARENTILBO") IS to ensure which task is changing the ict variable to help. If the context variable is not initialised then take as it is.
-						if ((string)ctxt.GetContextValue("SCT_LASTTASK_TYPE") == "HELP" && GetContextValue("ICT_PARENTILBO") != null && ctxt.GetContextValue("ICT_HELPTASK_TYPE") == null)
+						if ((string)ctxt.GetContextValue("SCT_LASTTASK_TYPE") == "HELP" && GetContextValue("ICT_PARENTILBO") != null && GetContextValue("ICT_HELPTASK_TYPE") == null)
 						{
 							SetContextValue("ICT_HELPTASK_TYPE", ctxt.GetContextValue("SCT_LASTTASK_TYPE")); // So that new page can be fetched later.
 						}

@@ -1312,7 +1312,7 @@ private void AddDirtyTab(XmlDocument xmlDom,XmlElement eltDTabs, string tabName)
 					serviceExec.SetServiceDataSource("wiz_link_time_ctrl3", FlowAttribute.Input, "ezwizard_linkui", "hdnwiz_link_time_ctrl3", "hdnwiz_link_time_ctrl3", string.Empty);
 
           if (iEDKEIExists)
-					base.ExecuteService(serviceExec, sServiceName);
+					return base.ExecuteService(serviceExec, sServiceName);
           else
 					return serviceExec.ExecuteService();
 
@@ -1589,7 +1589,7 @@ private void AddDirtyTab(XmlDocument xmlDom,XmlElement eltDTabs, string tabName)
 						eltILInfo.SetAttribute("at",(string)GetContextValue("ICT_ACTIVE_TAB"));
 						// A HELP task type from the session is copied to this screen only once,
 						// when it was launched from a parent screen and no type is stored yet.
-						if (((string)icontext.GetContextValue("SCT_LASTTASK_TYPE") == "HELP") && (GetContextValue("ICT_PARENTILBO") != null) && (icontext.GetContextValue("ICT_HELPTASK_TYPE") == null))
+						if (((string)icontext.GetContextValue("SCT_LASTTASK_TYPE") == "HELP") && (GetContextValue("ICT_PARENTILBO") != null) && (GetContextValue("ICT_HELPTASK_TYPE") == null))
 						{
 							SetContextValue("ICT_HELPTASK_TYPE", icontext.GetContextValue("SCT_LASTTASK_TYPE"));
 						}

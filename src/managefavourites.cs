@@ -818,12 +818,11 @@ namespace ezwizard
 				ISessionManager mgr = (ISessionManager)System.Web.HttpContext.Current.Session["SessionManager"];
 				IDataBroker db = mgr.GetDataBroker();
 
-				// When an extension object exists, the result of this service is replaced by the
-				// result of base.PreProcess2, so a failed init does not stop the load in that
-				// case.
+				// The extension object's step runs only after the init service succeeds, so a
+				// failed init stops the load.
 				bAbort = ExecuteService("ezwmngfavsrinit");								
 
-				if (iEDKEIExists)
+				if (bAbort && iEDKEIExists)
 				{
 					bAbort = base.PreProcess2();
 				}
@@ -1454,11 +1453,11 @@ namespace ezwizard
 					svc.SetSegmentContext("itemgrmlout", "2", true, FlowAttribute.Output, false);
 					svc.SetServiceDataSource("itemdesc", FlowAttribute.Output, "managefavourites", "mlitemgrd", "1", "");
 					svc.SetServiceDataSource("itemsequence", FlowAttribute.Output, "managefavourites", "mlitemgrd", "2", "");
- 					// When an extension object exists, the branch result is not returned here.
- 					// Execution goes on to the final base.ExecuteService call below.
+ 					// When an extension object exists, the base class runs the bound service and
+ 					// its result is returned.
  					if (iEDKEIExists)
  					{
- 						base.ExecuteService(svc, sServiceName);
+ 						return base.ExecuteService(svc, sServiceName);
  					}
  					else
  					{
@@ -1479,7 +1478,7 @@ namespace ezwizard
 					svc.SetServiceDataSource("itemsequence", FlowAttribute.Output, "managefavourites", "mlitemgrd", "2", "");
  					if (iEDKEIExists)
  					{
- 						base.ExecuteService(svc, sServiceName);
+ 						return base.ExecuteService(svc, sServiceName);
  					}
  					else
  					{
@@ -1501,7 +1500,7 @@ namespace ezwizard
 					svc.SetServiceDataSource("sequenceno", FlowAttribute.Output, "managefavourites", "mlgruopgrd", "3", "");
  					if (iEDKEIExists)
  					{
- 						base.ExecuteService(svc, sServiceName);
+ 						return base.ExecuteService(svc, sServiceName);
  					}
  					else
  					{
@@ -1544,7 +1543,7 @@ namespace ezwizard
 					svc.SetServiceDataSource("itemsequence", FlowAttribute.Output, "managefavourites", "mlitemgrd", "2", "");
  					if (iEDKEIExists)
  					{
- 						base.ExecuteService(svc, sServiceName);
+ 						return base.ExecuteService(svc, sServiceName);
  					}
  					else
  					{
@@ -1559,7 +1558,7 @@ namespace ezwizard
 					svc.SetServiceDataSource("groupdesc", FlowAttribute.Output, "managefavourites", "cmbgroupdesc", "cmbgroupdesc", "");
  					if (iEDKEIExists)
  					{
- 						base.ExecuteService(svc, sServiceName);
+ 						return base.ExecuteService(svc, sServiceName);
  					}
  					else
  					{
@@ -1580,7 +1579,7 @@ namespace ezwizard
 					svc.SetServiceDataSource("itemsequence", FlowAttribute.Output, "managefavourites", "mlitemgrd", "2", "");
  					if (iEDKEIExists)
  					{
- 						base.ExecuteService(svc, sServiceName);
+ 						return base.ExecuteService(svc, sServiceName);
  					}
  					else
  					{
@@ -1605,7 +1604,7 @@ namespace ezwizard
 					svc.SetServiceDataSource("itemsequence", FlowAttribute.Output, "managefavourites", "mlitemgrd", "2", "");
  					if (iEDKEIExists)
  					{
- 						base.ExecuteService(svc, sServiceName);
+ 						return base.ExecuteService(svc, sServiceName);
  					}
  					else
  					{
@@ -2188,7 +2187,7 @@ namespace ezwizard
 						// A HELP task launched from a parent ILBO is remembered in
 						// ICT_HELPTASK_TYPE once. The null check keeps an earlier value from being
 						// overwritten.
-						if(((string)ctxt.GetContextValue("SCT_LASTTASK_TYPE") == "HELP") && (GetContextValue("ICT_PARENTILBO") != null) && (ctxt.GetContextValue("ICT_HELPTASK_TYPE")==null))
+						if(((string)ctxt.GetContextValue("SCT_LASTTASK_TYPE") == "HELP") && (GetContextValue("ICT_PARENTILBO") != null) && (GetContextValue("ICT_HELPTASK_TYPE")==null))
 							SetContextValue("ICT_HELPTASK_TYPE", ctxt.GetContextValue("SCT_LASTTASK_TYPE"));
 
 						if((string)GetContextValue("ICT_HELPTASK_TYPE") == "HELP")
