@@ -1064,14 +1064,13 @@ namespace ezwizard
 						{
 							
 							
-									// After a search, only the four search fields send their data.
-									// The grid sends metadata, and its rows go out through the
-									// base call below.
+									// After a search, the four search fields and the grid send
+									// their data.
 									m_contxtactdesc.RenderAsXML(RenderType.RENDER_DATA,eltCtrlInfo);
 									m_contxtactname.RenderAsXML(RenderType.RENDER_DATA,eltCtrlInfo);
 									m_contxtcompdesc.RenderAsXML(RenderType.RENDER_DATA,eltCtrlInfo);
 									m_contxtcompname.RenderAsXML(RenderType.RENDER_DATA,eltCtrlInfo);
-									m_conmlactivityml.RenderAsXML(RenderType.RENDER_METADATA,eltCtrlInfo);
+									m_conmlactivityml.RenderAsXML(RenderType.RENDER_DATA,eltCtrlInfo);
 
 							break;
 						}

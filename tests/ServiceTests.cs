@@ -15,8 +15,9 @@ namespace ezwizard.tests
 			string sData = Path.GetTempFileName();
 			File.WriteAllText(sData, "activityname=actA|actB\nstartilboname=ui1|ui2\n");
 			foreach (bool bAsync in new[] { false, true })
+			foreach (bool bInline in new[] { false, true })
 			{
-				Host host = new Host(bAsync, false, sData);
+				Host host = new Host(bAsync, bInline, sData);
 				Assert.Contains("<v n=\"3\">actB</v>", host.Handle("ezwizacthelp load"));
 				string output = host.Handle("ezwizacthelp ezwmainsnsearchtr txtactname=n txtactdesc=d txtcompname=cn txtcompdesc=cd");
 				Assert.Contains("service ezwmainsnsrsearch ran", output);
