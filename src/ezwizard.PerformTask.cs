@@ -20,29 +20,28 @@ namespace ezwizard
 			string sValue;
 			string[] val;
 			
-			string spacecoloumn = "::#::";
-			string sViewname;
-			string eventType;
-			string property;
-			string obj_ILOName;
-			string eventname;
-			string enablestatus;
-			string visiblestatus;
-			string targetobjectdisplaytext;
-			string comp;
-			string updationKeyName;
-			string guIds;
+			string sPerfStepName;
+			string sPerfStepDesc;
+			string sPerfStepIlboId;
+			string sPerfChildIlboName;
+			string sPerfActionType;
+			string sPerfActionMandatory;
+			string sPerfChildActivityName;
+			string sPerfActionIlboId;
+			string sPerfStepIlboName;
+			string sPerfSubData;
+			string sPerfFlowHandler;
 			try
 			{
 				System.Diagnostics.Trace.WriteLineIf(SessionManager.m_ILActTraceSwitch.TraceInfo, "PerformTask(sControlID = \"" + sControlID + "\",  sEventName = \"" 
 					+ sEventName + "\", sEventDetails = \"" + sEventDetails + "\")", "ezwizard");
 
-				ISessionManager objDB = (ISessionManager) System.Web.HttpContext.Current.Session["SessionManager"];
-				IDataBroker iDB = objDB.GetDataBroker();
-				IScreenObjectLauncher iSOL = objDB.GetScreenObjectLauncher();
-				IMessageObject iMO = objDB.GetMessageObject();
-				IReportManager iRM = objDB.GetReportManager();
-				IContext iContext = objDB.GetContextObject();
+				ISessionManager sessMgr = (ISessionManager) System.Web.HttpContext.Current.Session["SessionManager"];
+				IDataBroker iDB = sessMgr.GetDataBroker();
+				IScreenObjectLauncher iSOL = sessMgr.GetScreenObjectLauncher();
+				IMessageObject iMO = sessMgr.GetMessageObject();
+				IReportManager iRM = sessMgr.GetReportManager();
+				IContext iContext = sessMgr.GetContextObject();
 
 				switch (sEventName)
 				{
@@ -375,7 +374,7 @@ namespace ezwizard
 					case "ezwmainscperfortr":
 					{
       				    ctl = GetControl("txtperformedaction");
-					    sValue =(string)ctl.GetControlValue("txtperformedaction");
+					    sValue = ctl.GetControlValue("txtperformedaction");
 					    // The performed-action value is one string whose fields are joined by
 					    // "::#::". Regex.Split treats the separator as a pattern, and it has no
 					    // special characters, so it splits on the literal text. The input must
@@ -383,47 +382,45 @@ namespace ezwizard
 					    // the catch block reports the failure. Index 6 and index 10 are never
 					    // read. Example:
 					    // "v::#::e::#::p::#::c::#::Launch::#::t::#::x::#::y::#::act::#::ilo::#::z::#::key"
-					    // splits into 12 fields, so eventname becomes "launch".
-					    val = System.Text.RegularExpressions.Regex.Split(sValue,spacecoloumn); 			
-					    sViewname = val[0];
-					    eventType = val[1];
-					    property = val[2];
-					    comp = val[3];
-					    // The event name, enable and visible status, and screen name are
+					    // splits into 12 fields, so sPerfActionType becomes "launch".
+					    val = System.Text.RegularExpressions.Regex.Split(sValue,"::#::"); 			
+					    sPerfStepName = val[0];
+					    sPerfStepDesc = val[1];
+					    sPerfStepIlboId = val[2];
+					    sPerfStepIlboName = val[3];
+					    // The action type, mandatory flag, child activity and child screen are
 					    // lower-cased before use, so the comparisons below ignore the case of the
 					    // incoming text.
-					    eventname = val[4].ToLower();
-					    targetobjectdisplaytext = val[5];
-					    enablestatus = val[7].ToLower();
-					    visiblestatus = val[8].ToLower();
-					    obj_ILOName = val[9].ToLower();
-					    updationKeyName = val[11];
-					    guIds = "";
-					    // A 13th field is optional. When it is missing, guIds stays empty here and
-					    // becomes "0" for the launch paths below.
+					    sPerfActionType = val[4].ToLower();
+					    sPerfActionIlboId = val[5];
+					    sPerfActionMandatory = val[7].ToLower();
+					    sPerfChildActivityName = val[8].ToLower();
+					    sPerfChildIlboName = val[9].ToLower();
+					    sPerfSubData = val[11];
+					    sPerfFlowHandler = "";
+					    // A 13th field is optional. When it is missing, sPerfFlowHandler stays empty
+					    // here and becomes "0" for the launch paths below.
 					    if (val.Length>12){
-							guIds = val[12];
-							guIds = guIds.Trim();
+							sPerfFlowHandler = val[12];
+							sPerfFlowHandler = sPerfFlowHandler.Trim();
                         }
 
                         sTargetURL = string.Empty;
 
 					    // Only "launch" and "edklaunch" open another screen. Every other performed
 					    // action runs the ezwmscrsrperfor service instead.
-					    if ((eventname == "launch") || (eventname == "edklaunch"))
+					    if ((sPerfActionType == "launch") || (sPerfActionType == "edklaunch"))
 					    {
-						    // Despite its name, the visible-status field carries the target
-						    // activity here. It is passed to SubscribeLink and to the launch call
-						    // as the activity name, and it is also stored on the form for the
-						    // child screen.
-						    ezwz_ChildActivityName = visiblestatus;
-						    ezwz_ChildIlboName = obj_ILOName;
-						    ezwz_SubData = updationKeyName;
-						    // The link subscription is given "0" when no ids were supplied, never
-						    // an empty string.
-						    if (guIds == null || guIds == "")
+						    // The child activity and screen are passed to SubscribeLink and to the
+						    // launch call, and kept with the sub data for the child screen.
+						    ezwz_ChildActivityName = sPerfChildActivityName;
+						    ezwz_ChildIlboName = sPerfChildIlboName;
+						    ezwz_SubData = sPerfSubData;
+						    // The link subscription is given "0" when no flow handler was supplied,
+						    // never an empty string.
+						    if (sPerfFlowHandler == null || sPerfFlowHandler == "")
 						    {
-						        guIds = "0";
+						        sPerfFlowHandler = "0";
 					    	}
 						    iContext.SetContextValue("SCT_LASTTASK_TYPE","LINK");
 						    // Setting the same key twice stores the same value, so the second call
@@ -431,14 +428,14 @@ namespace ezwizard
 						    iContext.SetContextValue("SCT_LASTTASK_TYPE","LINK");
 						    // The link must be subscribed first, because its load id ties the data
 						    // subscription below to this launch.
-						    iLoadID = iDB.SubscribeLink("ezwizard","ezwizard",visiblestatus,obj_ILOName,guIds);
+						    iLoadID = iDB.SubscribeLink("ezwizard","ezwizard",sPerfChildActivityName,sPerfChildIlboName,sPerfFlowHandler);
 						    iDB.SubscribeData(iLoadID,"ezwizard",FlowAttribute.MandatoryReceive,false,"ezwizard","ezwizard","ezwizard");
 						    // The EDK launcher is used only for "edklaunch". A plain "launch" goes
 						    // through the standard launcher with an empty control id.
-						    if (eventname == "edklaunch"){
-							    sTargetURL = iSOL.LaunchEDKScreenObject(visiblestatus,obj_ILOName,"ezwizard","ezwizard", "ezwizard");
+						    if (sPerfActionType == "edklaunch"){
+							    sTargetURL = iSOL.LaunchEDKScreenObject(sPerfChildActivityName,sPerfChildIlboName,"ezwizard","ezwizard", "ezwizard");
                             } else {
-                                sTargetURL = iSOL.LaunchScreenObject(visiblestatus, obj_ILOName, "ezwizard", "ezwizard", "");
+                                sTargetURL = iSOL.LaunchScreenObject(sPerfChildActivityName, sPerfChildIlboName, "ezwizard", "ezwizard", "");
                             }
                         } else 	{
 						    iContext.SetContextValue("SCT_LASTTASK_TYPE","TRANS");
