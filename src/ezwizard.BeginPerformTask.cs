@@ -19,7 +19,7 @@ namespace ezwizard
             Ramco.VW.RT.Web.Core.IScreenObjectLauncher iSOLauncher;
             Ramco.VW.RT.Web.Core.IContext iContextObject;
             Ramco.VW.RT.Web.Core.ISessionManager iSessionManager;
-            string sActionType = string.Empty;
+            string sParentIlboName = string.Empty;
             string sChildActivityName = string.Empty;
             string sChildIlboName = string.Empty;
             string sParentActivityName = string.Empty;
@@ -376,11 +376,11 @@ namespace ezwizard
                         string sPerfChildActivityName = sInputArr[8].ToLower();
                         string sPerfChildIlboName = sInputArr[9].ToLower();
                         string sPerfSubData = sInputArr[11];
-                        String PerfflowHandler = "";
+                        String sPerfFlowHandler = "";
                         if (sInputArr.Length > 12)
                         {
-                            PerfflowHandler = sInputArr[12];
-                            PerfflowHandler = PerfflowHandler.Trim();
+                            sPerfFlowHandler = sInputArr[12];
+                            sPerfFlowHandler = sPerfFlowHandler.Trim();
                         }
                         string perfouCode = string.Empty;
                         string perfnlsid = string.Empty;
@@ -412,9 +412,9 @@ namespace ezwizard
                             ezwz_ChildActivityName  = sPerfChildActivityName;
                             ezwz_ChildIlboName      = sPerfChildIlboName;
                             ezwz_SubData            = sPerfSubData;
-                            if (PerfflowHandler == null || PerfflowHandler == "")
+                            if (sPerfFlowHandler == null || sPerfFlowHandler == "")
                             {
-                                PerfflowHandler = "0";
+                                sPerfFlowHandler = "0";
                             }
                             if (!string.IsNullOrEmpty(perfouCode))
                             {
@@ -428,7 +428,7 @@ namespace ezwizard
                             iContextObject.SetContextValue("SCT_LASTTASK_TYPE" , "LINK" );
                             // --- END : 20140312 - Change to differentiate Task Types
 
-                            lFlowHandler = iDataBroker.SubscribeLink("ezwizard", "ezwizard", sPerfChildActivityName, sPerfChildIlboName, PerfflowHandler);
+                            lFlowHandler = iDataBroker.SubscribeLink("ezwizard", "ezwizard", sPerfChildActivityName, sPerfChildIlboName, sPerfFlowHandler);
                             iDataBroker.SubscribeData(lFlowHandler, "ezwizard", FlowAttribute.ATTR_BO, false, "ezwizard", "ezwizard", "ezwizard");
                             reqState.SetTraversal(sPerfChildActivityName, sPerfChildIlboName, "ezwizard", "ezwizard");
                             if (iEDKEIExists)
@@ -813,12 +813,12 @@ namespace ezwizard
                     case "tskstdwizardlink":  //  --- create wizard task link
 
                         // --- START : Link Task Mode
-                        string sKeys_TaskType   = string.Empty;
+                        string sKeys_SubData    = string.Empty;
                         string sKeys_UI_In      = string.Empty;
                         string sKeys_Control    = string.Empty;
                         string sKeys_Attribute  = string.Empty;
-                        string sKeys_ActAttr    = string.Empty;
-                        string sKeys_ChildActAttrs = string.Empty;
+                        string sKeys_ChildControl = string.Empty;
+                        string sKeys_ChildAttribute = string.Empty;
                         string sKeys_Step       = string.Empty;
                         string sKeys_LinkFor    = string.Empty;
                         string sKeys_TSQ        = string.Empty;
@@ -851,9 +851,9 @@ namespace ezwizard
                         {
                             sKeys_TSQ = dictKeys["sc"];
                             sParentActivityName = dictKeys["sa"];
-                            sActionType = dictKeys["si"];
+                            sParentIlboName = dictKeys["si"];
                             sParentActivityName = sParentActivityName.ToLower();
-                            sActionType = sActionType.ToLower();
+                            sParentIlboName = sParentIlboName.ToLower();
                             sKeys_Step = dictKeys["lnkt"];
                             sKeys_PStepID = dictKeys["psno"];
                             sKeys_SSQ = dictKeys["sno"];
@@ -875,22 +875,22 @@ namespace ezwizard
                                                 XmlNode xItem = xList[i];
                                                 sKeys_Control = xItem.Attributes.GetNamedItem("scid").Value;
                                                 sKeys_Attribute = xItem.Attributes.GetNamedItem("scvn").Value;
-                                                sKeys_ActAttr = xItem.Attributes.GetNamedItem("tcid").Value;
-                                                sKeys_ChildActAttrs = xItem.Attributes.GetNamedItem("tcvn").Value;
+                                                sKeys_ChildControl = xItem.Attributes.GetNamedItem("tcid").Value;
+                                                sKeys_ChildAttribute = xItem.Attributes.GetNamedItem("tcvn").Value;
 
-                                                sKeys_UI_In = GetWizardControlValue(sParentActivityName, sActionType, sKeys_Control, sKeys_Attribute);
-                                                if (sKeys_TaskType != "")
+                                                sKeys_UI_In = GetWizardControlValue(sParentActivityName, sParentIlboName, sKeys_Control, sKeys_Attribute);
+                                                if (sKeys_SubData != "")
                                                 {
-                                                    sKeys_TaskType = sKeys_TaskType + "~~:~~";
+                                                    sKeys_SubData = sKeys_SubData + "~~:~~";
                                                 }
-                                                sKeys_TaskType = sKeys_TaskType + sKeys_ActAttr + "::~::" + sKeys_ChildActAttrs + "::~::" + sKeys_UI_In;
+                                                sKeys_SubData = sKeys_SubData + sKeys_ChildControl + "::~::" + sKeys_ChildAttribute + "::~::" + sKeys_UI_In;
                                             }
                                         }
 
                                     }
                                     else
                                     {
-                                        XmlNodeList xList = xml.SelectNodes("//link_data/ilbo/di[@sq='" + sKeys_SSQ + "' and @sil='" + sActionType + "' and @til='" + sChildIlboName + "']");
+                                        XmlNodeList xList = xml.SelectNodes("//link_data/ilbo/di[@sq='" + sKeys_SSQ + "' and @sil='" + sParentIlboName + "' and @til='" + sChildIlboName + "']");
                                         if (xList != null && xList.Count > 0)
                                         {
                                             for (int i = 0; i < xList.Count; i++)
@@ -898,15 +898,15 @@ namespace ezwizard
                                                 XmlNode xItem = xList[i];
                                                 sKeys_Control = xItem.Attributes.GetNamedItem("scid").Value;
                                                 sKeys_Attribute = xItem.Attributes.GetNamedItem("scvn").Value;
-                                                sKeys_ActAttr = xItem.Attributes.GetNamedItem("tcid").Value;
-                                                sKeys_ChildActAttrs = xItem.Attributes.GetNamedItem("tcvn").Value;
+                                                sKeys_ChildControl = xItem.Attributes.GetNamedItem("tcid").Value;
+                                                sKeys_ChildAttribute = xItem.Attributes.GetNamedItem("tcvn").Value;
 
-                                                sKeys_UI_In = GetWizardControlValue(sParentActivityName, sActionType, sKeys_Control, sKeys_Attribute);
-                                                if (sKeys_TaskType != "")
+                                                sKeys_UI_In = GetWizardControlValue(sParentActivityName, sParentIlboName, sKeys_Control, sKeys_Attribute);
+                                                if (sKeys_SubData != "")
                                                 {
-                                                    sKeys_TaskType = sKeys_TaskType + "~~:~~";
+                                                    sKeys_SubData = sKeys_SubData + "~~:~~";
                                                 }
-                                                sKeys_TaskType = sKeys_TaskType + sKeys_ActAttr + "::~::" + sKeys_ChildActAttrs + "::~::" + sKeys_UI_In;
+                                                sKeys_SubData = sKeys_SubData + sKeys_ChildControl + "::~::" + sKeys_ChildAttribute + "::~::" + sKeys_UI_In;
                                             }
                                         }
                                     }
@@ -917,18 +917,18 @@ namespace ezwizard
                                 }
                             }
 
-                            ezwz_SubData = sKeys_TaskType;
+                            ezwz_SubData = sKeys_SubData;
 
                             return iSessionManager.SetAsyncCompleted(new VWResponseState());
                         }
 
                         sKeys_PStepID = string.Empty;
-                        PerfflowHandler = "0";
+                        sPerfFlowHandler = "0";
                         // --- START : 20140312 - Change to differentiate Task Types
                         iContextObject.SetContextValue("SCT_LASTTASK_TYPE" , "LINK" );
                         // --- END : 20140312 - Change to differentiate Task Types
 
-                        lFlowHandler = iDataBroker.SubscribeLink("ezwizard", "ezwizard", sChildActivityName, sChildIlboName, PerfflowHandler);
+                        lFlowHandler = iDataBroker.SubscribeLink("ezwizard", "ezwizard", sChildActivityName, sChildIlboName, sPerfFlowHandler);
                         iDataBroker.SubscribeData(lFlowHandler, "ezwizard", FlowAttribute.ATTR_BO, false, "ezwizard", "ezwizard", "ezwizard");
                         reqState.SetTraversal(sChildActivityName, sChildIlboName, "ezwizard", "ezwizard");
                         if (iEDKEIExists)
