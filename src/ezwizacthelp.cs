@@ -387,8 +387,7 @@ namespace ezwizard
 		{
 			string sReturn = string.Empty;
 			bool bPickDefault = false;
-			long numRows;
-			string controlValue;
+			long nSelectedRow;
 
 			try
 			{
@@ -404,21 +403,18 @@ namespace ezwizard
 							{
 								case "activitydesc":
 								{
-									numRows = m_conmlactivityml.GetNthSelectedRow(nInstance);
-									controlValue = m_conmlactivityml.GetControlValue("4",numRows);
-									return controlValue;
+									nSelectedRow = m_conmlactivityml.GetNthSelectedRow(nInstance);
+									return m_conmlactivityml.GetControlValue("4",nSelectedRow);
 								}
 								case "activityname":
 								{
-									numRows = m_conmlactivityml.GetNthSelectedRow(nInstance);
-									controlValue = m_conmlactivityml.GetControlValue("3",numRows);
-									return controlValue;
+									nSelectedRow = m_conmlactivityml.GetNthSelectedRow(nInstance);
+									return m_conmlactivityml.GetControlValue("3",nSelectedRow);
 								}
 								case "actlaunchkey":
 								{
-									numRows = m_conmlactivityml.GetNthSelectedRow(nInstance);
-									controlValue = m_conmlactivityml.GetControlValue("7",numRows);
-									return controlValue;
+									nSelectedRow = m_conmlactivityml.GetNthSelectedRow(nInstance);
+									return m_conmlactivityml.GetControlValue("7",nSelectedRow);
 								}
 							}
 							// An unknown data item on this link returns an empty string. It does
@@ -455,7 +451,6 @@ namespace ezwizard
 		{
 			long nRetVal=0;
 			bool bPickDefault = false;
-			long numRows;
 
 			try
 			{
@@ -470,18 +465,15 @@ namespace ezwizard
 						{
 							case "activitydesc":
 							{
-								numRows = m_conmlactivityml.GetNumSelectedRows();
-								return numRows;
+								return m_conmlactivityml.GetNumSelectedRows();
 							}
 							case "activityname":
 							{
-								numRows = m_conmlactivityml.GetNumSelectedRows();
-								return numRows;
+								return m_conmlactivityml.GetNumSelectedRows();
 							}
 							case "actlaunchkey":
 							{
-								numRows = m_conmlactivityml.GetNumSelectedRows();
-								return numRows;
+								return m_conmlactivityml.GetNumSelectedRows();
 							}
 						}
 						// An unknown data item on this link reports zero instances.
@@ -599,7 +591,7 @@ namespace ezwizard
 						// HELP value produces a "HELP" screen type, while TRANS leads to
 						// "NOTHELP".
 						ctxt.SetContextValue("SCT_LASTTASK_TYPE","TRANS");
-						bTaskStatus = ExecuteService("ezwmainsnsrsearch");;
+						bTaskStatus = ExecuteService("ezwmainsnsrsearch");
 						if (!bTaskStatus)
 						{
 							// A failed search service stops the task here with false, before
@@ -671,7 +663,7 @@ namespace ezwizard
 					{
 						ctxt.SetContextValue("SCT_LASTTASK_TYPE","TRANS");
 
-						((VWMsgRequest)reqState).ServiceName = "ezwmainsnsrsearch";;
+						((VWMsgRequest)reqState).ServiceName = "ezwmainsnsrsearch";
 						((VWMsgRequest)reqState).TransactionScope = (long)TransactionScopeType.VW_TSCOPE_REQUEST;
 						return BeginExecuteService(cb, reqState);
 					}
@@ -1042,7 +1034,7 @@ namespace ezwizard
 					// To get the XmlDocument 
 					XmlDocument xmlDom = nodeScreenInfo.OwnerDocument;
 					XmlElement eltCtrlInfo=null;
-					XmlElement eltDTabs = null;
+					XmlElement eltInlineInfo = null;
 
 					// To render the Control(s) to the XMLDOM and create the DirtyTabInfo node for PPR.
 					eltCtrlInfo = GetControlInfoElement(xmlDom, nodeScreenInfo); 
@@ -1051,11 +1043,11 @@ namespace ezwizard
 					// To create the DirtyTabInfo i.e., where to append the controls. For new Architecture
 					if (xmlDom.SelectSingleNode("trpi/scri/ii") == null)
 					{
-						eltDTabs = xmlDom.CreateElement("ii");
-						nodeScreenInfo.AppendChild(eltDTabs);
+						eltInlineInfo = xmlDom.CreateElement("ii");
+						nodeScreenInfo.AppendChild(eltInlineInfo);
 					}	
 					else
-						eltDTabs = xmlDom.SelectSingleNode("trpi/scri/ii") as XmlElement;
+						eltInlineInfo = xmlDom.SelectSingleNode("trpi/scri/ii") as XmlElement;
 
 					switch (sTaskName.ToLower())
 					{
@@ -1138,14 +1130,14 @@ namespace ezwizard
 				XmlDocument xmlDom = nodeScreenInfo.OwnerDocument;
 			
 				// To create the DirtyTabInfo i.e., where to append the controls. For new Architecture
-				XmlElement eltDTagInfo;
+				XmlElement eltCtrlInfo;
 				if (xmlDom.SelectSingleNode("trpi/scri/ci") == null)
 				{
-					eltDTagInfo = xmlDom.CreateElement("ci");
-					nodeScreenInfo.AppendChild(eltDTagInfo);
+					eltCtrlInfo = xmlDom.CreateElement("ci");
+					nodeScreenInfo.AppendChild(eltCtrlInfo);
 				}	
 				else
-					eltDTagInfo = xmlDom.SelectSingleNode("trpi/scri/ci") as XmlElement;
+					eltCtrlInfo = xmlDom.SelectSingleNode("trpi/scri/ci") as XmlElement;
 												
     				base.GetTaskData(sTabName, sTaskName, nodeScreenInfo);
 			}
@@ -1636,7 +1628,7 @@ namespace ezwizard
 					if (sTabName == string.Empty)
 					{
 						// The active tab and task type are set only for the main (empty) tab.
-						eltScreenInfo.SetAttribute("at", (string) ( GetContextValue("ICT_ACTIVE_TAB")));
+						eltScreenInfo.SetAttribute("at", (string)GetContextValue("ICT_ACTIVE_TAB"));
 
 						//To identify when it is a HELP/NOTHELP task
                         //GetContextValue("ICT_PARENTILBO") IS to ensure which task is changing the ict variable to help. If the context variable is not initialised then take as it is.
