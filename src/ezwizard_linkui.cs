@@ -761,7 +761,7 @@ namespace ezwizard
 				if (!bSuccess)
 					return sessionMgr.SetAsyncException(null);
 
-				string m_TaskName = reqState.TaskName;
+				string sTaskName = reqState.TaskName;
 				if (iEDKEIExists)
 				{
 					return base.BeginPerformTask(cb, reqState);
@@ -806,7 +806,7 @@ namespace ezwizard
 				reportManager = sessionMgr.GetReportManager();
 				icontext = sessionMgr.GetContextObject();
 				VWResponseState oState = (VWResponseState)aResult.ResponseState;
-				string m_TaskName = aState.TaskName;
+				string sTaskName = aState.TaskName;
 				if (iEDKEIExists)
 				{
 					return base.EndPerformTask(ar);
@@ -1098,7 +1098,7 @@ namespace ezwizard
 			string sTaskInfo = string.Empty;
 			XmlElement elementScreenInfo;
 
-			XmlDocument xmlDOM = new XmlDocument();
+			XmlDocument xmlTempDOM = new XmlDocument();
 			try
 			{
 				Trace.WriteLineIf(SessionManager.m_ILActTraceSwitch.TraceInfo, "GetTaskData(sTabName = \"" + sTabName + "\", sTaskName = \"" + sTaskName + "\",  nodeScreenInfo = \"" + nodeScreenInfo.OuterXml + "\" )", "ezwizard_linkui ");
@@ -1175,7 +1175,7 @@ private void AddDirtyTab(XmlDocument xmlDom,XmlElement eltDTabs, string tabName)
 			string sTaskInfo = string.Empty;
 			XmlElement elementScreenInfo;
 
-			XmlDocument xmlDOM = new XmlDocument();
+			XmlDocument xmlTempDOM = new XmlDocument();
 			try
 			{
 				Trace.WriteLineIf(SessionManager.m_ILActTraceSwitch.TraceInfo, "ObsoleteGetTaskData(sTabName = \"" + sTabName + "\", sTaskName = \"" + sTaskName + "\",  nodeScreenInfo = \"" + nodeScreenInfo.OuterXml + "\" )", "ezwizard_linkui ");
@@ -1185,14 +1185,14 @@ private void AddDirtyTab(XmlDocument xmlDom,XmlElement eltDTabs, string tabName)
 
 				XmlDocument xmlDom = nodeScreenInfo.OwnerDocument;
 
-				XmlElement eltInlineInfo;
+				XmlElement eltControlInfo;
 				if (xmlDom.SelectSingleNode("trpi/scri/ci") == null)
 				{
-					eltInlineInfo = xmlDom.CreateElement("ci");
-					nodeScreenInfo.AppendChild(eltInlineInfo);
+					eltControlInfo = xmlDom.CreateElement("ci");
+					nodeScreenInfo.AppendChild(eltControlInfo);
 				}
 				else
-					eltInlineInfo = xmlDom.SelectSingleNode("trpi/scri/ci") as XmlElement;
+					eltControlInfo = xmlDom.SelectSingleNode("trpi/scri/ci") as XmlElement;
 
 				base.GetTaskData(sTabName, sTaskName, nodeScreenInfo);
 			}
@@ -1572,7 +1572,7 @@ private void AddDirtyTab(XmlDocument xmlDom,XmlElement eltDTabs, string tabName)
 
 				XmlDocument xmlDom = nodeScreenInfo.OwnerDocument;
 				XmlElement eltILInfo;
-				XmlElement eltDataElment;
+				XmlElement eltDataElement;
 
 				ISessionManager sessionMgr = (ISessionManager)HttpContext.Current.Session["SessionManager"];
 				IContext icontext = sessionMgr.GetContextObject();
@@ -1608,8 +1608,8 @@ private void AddDirtyTab(XmlDocument xmlDom,XmlElement eltDTabs, string tabName)
 						}
 					}
 
-					eltDataElment = xmlDom.CreateElement("dti");
-					nodeScreenInfo.AppendChild(eltDataElment);
+					eltDataElement = xmlDom.CreateElement("dti");
+					nodeScreenInfo.AppendChild(eltDataElement);
 					
 
 					this.GetControlInfoElement(xmlDom, nodeScreenInfo);
@@ -1620,7 +1620,7 @@ private void AddDirtyTab(XmlDocument xmlDom,XmlElement eltDTabs, string tabName)
 				else
 				{
 					eltILInfo = xmlDom.SelectSingleNode("trpi/scri/ii") as XmlElement;
-					eltDataElment = xmlDom.SelectSingleNode("trpi/scri/ci") as XmlElement;
+					eltDataElement = xmlDom.SelectSingleNode("trpi/scri/ci") as XmlElement;
 				}
 			
 				switch(sTabName.ToLower())
