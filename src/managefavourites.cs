@@ -806,11 +806,11 @@ namespace ezwizard
 
 		/// <summary>
 		/// Runs the init service, which fills the group description combo through the groupdcbseg
-		/// output segment. Despite its name, bAbort holds true for success.
+		/// output segment.
 		/// </summary>
 		public override bool PreProcess2()
 		{
-			bool bAbort = false;
+			bool bSuccess = false;
 
 			try
 			{
@@ -820,13 +820,13 @@ namespace ezwizard
 
 				// The extension object's step runs only after the init service succeeds, so a
 				// failed init stops the load.
-				bAbort = ExecuteService("ezwmngfavsrinit");								
+				bSuccess = ExecuteService("ezwmngfavsrinit");								
 
-				if (bAbort && iEDKEIExists)
+				if (bSuccess && iEDKEIExists)
 				{
-					bAbort = base.PreProcess2();
+					bSuccess = base.PreProcess2();
 				}
-				return bAbort;
+				return bSuccess;
 			}
 			catch(Exception err)
 			{
@@ -866,7 +866,7 @@ namespace ezwizard
 
 		public override bool EndPreProcess2(IAsyncResult ar)
 		{
-			bool bAbort = false;
+			bool bSuccess = false;
 
 			try
 			{
@@ -874,15 +874,15 @@ namespace ezwizard
 				ISessionManager mgr = (ISessionManager)System.Web.HttpContext.Current.Session["SessionManager"];
 				IDataBroker db = mgr.GetDataBroker();
 
-				bAbort = EndExecuteService(ar);							
+				bSuccess = EndExecuteService(ar);							
 
 				// The extension object's step runs only after the init service succeeds, so a
 				// failure here is final.
-				if (bAbort && iEDKEIExists)
+				if (bSuccess && iEDKEIExists)
 				{
-					bAbort = base.EndPreProcess2(ar);
+					bSuccess = base.EndPreProcess2(ar);
 				}
-				return bAbort;
+				return bSuccess;
 			}
 			catch(Exception err)
 			{
@@ -902,23 +902,23 @@ namespace ezwizard
 		/// </summary>
 		public override bool PreProcess3()
 		{
-			bool bAbort = false;
+			bool bSuccess = false;
 
 			try
 			{
 				System.Diagnostics.Trace.WriteLineIf(SessionManager.m_ILActTraceSwitch.TraceInfo,"PreProcess3()","managefavourites ");
-				bAbort = ExecuteService("ezwmngfavsrfet");								
+				bSuccess = ExecuteService("ezwmngfavsrfet");								
 
-				if (!bAbort)
+				if (!bSuccess)
 				{
-					return bAbort;
+					return bSuccess;
 				}
 
 				if (iEDKEIExists)
 				{
-					bAbort= base.PreProcess3();
+					bSuccess= base.PreProcess3();
 				}
-				return bAbort;
+				return bSuccess;
 			}
 			catch(Exception err)
 			{
@@ -959,14 +959,14 @@ namespace ezwizard
 		/// </summary>
 		public override bool EndPreProcess3(IAsyncResult ar)
 		{
-			bool bAbort = false;
+			bool bSuccess = false;
 
 			try
 			{
 				System.Diagnostics.Trace.WriteLineIf(SessionManager.m_ILActTraceSwitch.TraceInfo,"EndPreProcess3()","managefavourites ");
-				bAbort = EndExecuteService(ar);							
+				bSuccess = EndExecuteService(ar);							
 
-				return bAbort;
+				return bSuccess;
 			}
 			catch(Exception err)
 			{
@@ -1426,7 +1426,7 @@ namespace ezwizard
  			{
  				ISessionManager mgr = (ISessionManager)System.Web.HttpContext.Current.Session["SessionManager"];
  				// Binds each service's inputs and outputs to screen controls, then runs it. In
- 				// each segment context, "2" marks a multi-row segment and "1" a single-row one.
+ 				// each segment context, the third argument marks a multi-row segment.
  				// Inputs come from the controls, Output fields write back to the grids or combo,
  				// and Ignore fields are declared but not moved. Each binding must stay identical
  				// to its twin in BeginExecuteService, or the sync and async runs will read or
