@@ -41,28 +41,28 @@ namespace ezwizard
                     // The owner document is the factory for new elements and the root for the
                     // XPath lookups. Elements must be created from it before they can be appended
                     // under nodeScreenInfo.
-                    XmlDocument oScreenNode = nodeScreenInfo.OwnerDocument;
+                    XmlDocument xmlDom = nodeScreenInfo.OwnerDocument;
                     XmlElement nodeControlInfo = null;
                     XmlElement nodeInformationInfo = null;
 
                     //Getting CTRLI Node
-                    nodeControlInfo = GetControlInfoElement(oScreenNode, nodeScreenInfo);
+                    nodeControlInfo = GetControlInfoElement(xmlDom, nodeScreenInfo);
 
                     // Getting the layout element - DTDesigner
-                    XmlElement nodeLayoutInfo = GetLayoutControlInfoElement(oScreenNode, nodeScreenInfo);
+                    GetLayoutControlInfoElement(xmlDom, nodeScreenInfo);
 
                     //Critical Error Node
-                    if (oScreenNode.SelectSingleNode("trpi/scri/ii") == null)
+                    if (xmlDom.SelectSingleNode("trpi/scri/ii") == null)
                     {
                         // The XPath is evaluated from the document root. When no ii exists there,
                         // a new one is made and appended under nodeScreenInfo, so every
                         // AddDirtyTab call in this run writes to that single node.
-                        nodeInformationInfo = oScreenNode.CreateElement("ii");
+                        nodeInformationInfo = xmlDom.CreateElement("ii");
                         nodeScreenInfo.AppendChild(nodeInformationInfo);
                     }
                     else
                     {
-                        nodeInformationInfo = oScreenNode.SelectSingleNode("trpi/scri/ii") as XmlElement; ;
+                        nodeInformationInfo = xmlDom.SelectSingleNode("trpi/scri/ii") as XmlElement;
                     }
 
                     // Task and tab names are lowered so the lowercase case labels match whatever
@@ -102,7 +102,7 @@ namespace ezwizard
                             default:
                                 // Only the owning tab is flagged. The active tab is left alone
                                 // because it was not asked for this data.
-                                AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard");
+                                AddDirtyTab(xmlDom, nodeInformationInfo, "wizard");
         						break;
 						}
 						break;
@@ -125,7 +125,7 @@ namespace ezwizard
 							   m_conTree.GetTaskData_Tree(ref htContextItems, sTabName, sTaskName, ref nodeScreenInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard");
 							break;
 						}
 
@@ -147,7 +147,7 @@ namespace ezwizard
 							   m_conTree.GetTaskData_Tree(ref htContextItems, sTabName, sTaskName, ref nodeScreenInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard");
 							break;
 						}
 						break;
@@ -162,7 +162,7 @@ namespace ezwizard
 							   m_conmlselmod_list_activityml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard");
         						break;
 						}
 
@@ -182,7 +182,7 @@ namespace ezwizard
 							   m_conmlselmod_list_activityml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard");
 							break;
 						}
 
@@ -197,7 +197,7 @@ namespace ezwizard
 							   m_conmlmodulelistml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard");
 							break;
 						}
 
@@ -221,7 +221,7 @@ namespace ezwizard
 							   m_conmlwizardstepml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -236,7 +236,7 @@ namespace ezwizard
 							   m_conmlselmod_list_activityml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard");
 							break;
 						}
 
@@ -251,7 +251,7 @@ namespace ezwizard
 							   m_conmlmessageml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "myinbox");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "myinbox");
 							break;
 						}
 
@@ -271,7 +271,7 @@ namespace ezwizard
 							   m_conmlmessageml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "myinbox");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "myinbox");
 							break;
 						}
 
@@ -287,7 +287,7 @@ namespace ezwizard
 							   m_conmlfavgrid.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "favorites");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "favorites");
 							break;
 						}
 
@@ -301,7 +301,7 @@ namespace ezwizard
 							   m_conmlfavgrid.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "favorites");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "favorites");
 							break;
 						}
 
@@ -316,7 +316,7 @@ namespace ezwizard
 							   m_conmlmessageml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "myinbox");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "myinbox");
 							break;
 						}
 
@@ -331,7 +331,7 @@ namespace ezwizard
 							   m_conmlmenu.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "menumap");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "menumap");
 							break;
 						}
 
@@ -344,7 +344,7 @@ namespace ezwizard
 							   m_conmlfavgrid.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "favorites");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "favorites");
 							break;
 						}
 
@@ -357,7 +357,7 @@ namespace ezwizard
 							   m_conmlcategorygrid.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "favorites");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "favorites");
         						break;
 						}
 
@@ -370,7 +370,7 @@ namespace ezwizard
 							   m_contxtmessagecount.RenderAsXML(RenderType.CONTEXT, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "myinbox");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "myinbox");
 							break;
 						}
 
@@ -385,7 +385,7 @@ namespace ezwizard
 							   m_conmlupdatedetailsgrid.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "menutag");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "menutag");
 							break;
 						}
 
@@ -400,7 +400,7 @@ namespace ezwizard
 							   m_conmlpreferencedetails.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "preference");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "preference");
 							break;
 						}
 
@@ -413,7 +413,7 @@ namespace ezwizard
 							   m_conmlroledetails.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "myinbox");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "myinbox");
 							break;
 						}
 
@@ -426,7 +426,7 @@ namespace ezwizard
 							   m_conmlfavgrid.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "favorites");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "favorites");
 							break;
 						}
 
@@ -441,7 +441,7 @@ namespace ezwizard
 							   m_conmlroledetail.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "menumap");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "menumap");
 							break;
 						}
 
@@ -456,7 +456,7 @@ namespace ezwizard
 							   m_conmlmessageml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "myinbox");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "myinbox");
 							break;
 						}
 
@@ -474,7 +474,7 @@ namespace ezwizard
 							   m_contxtnew_activitydesc.RenderAsXML(RenderType.CONTEXT, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -487,7 +487,7 @@ namespace ezwizard
 							   m_conmlmessageml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "myinbox");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "myinbox");
 							break;
 						}
 
@@ -509,7 +509,7 @@ namespace ezwizard
 							   m_conTree.GetTaskData_Tree(ref htContextItems, sTabName, sTaskName, ref nodeScreenInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard");
 							break;
 						}
 
@@ -527,7 +527,7 @@ namespace ezwizard
 							   m_conmlselmod_list_activityml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard");
 							break;
 						}
 
@@ -548,7 +548,7 @@ namespace ezwizard
 							   m_conTree.GetTaskData_Tree(ref htContextItems, sTabName, sTaskName, ref nodeScreenInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard");
 							break;
 						}
 
@@ -565,7 +565,7 @@ namespace ezwizard
 							   m_conmlselmod_list_activityml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard");
 							break;
 						}
 
@@ -578,7 +578,7 @@ namespace ezwizard
 							   m_conmlmodulelistml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard");
 							break;
 						}
 
@@ -601,7 +601,7 @@ namespace ezwizard
 							   m_conmlwizardstepml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -616,7 +616,7 @@ namespace ezwizard
 							   m_contxtnew_activitydesc.RenderAsXML(RenderType.CONTEXT, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -629,7 +629,7 @@ namespace ezwizard
 							   m_conmlmodulelistml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard");
 							break;
 						}
 
@@ -649,7 +649,7 @@ namespace ezwizard
 							   m_conmlwizardstepml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -664,7 +664,7 @@ namespace ezwizard
 							   m_contxtnew_activitydesc.RenderAsXML(RenderType.CONTEXT, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -677,7 +677,7 @@ namespace ezwizard
 							   m_conmlmessageml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "myinbox");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "myinbox");
 							break;
 						}
 
@@ -696,7 +696,7 @@ namespace ezwizard
 							   m_conmlmessageml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "myinbox");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "myinbox");
 							break;
 						}
 
@@ -709,7 +709,7 @@ namespace ezwizard
 							   m_conmlcategorygrid.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "favorites");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "favorites");
 							break;
 						}
 
@@ -722,7 +722,7 @@ namespace ezwizard
 							   m_contxtfavoritescontent.RenderAsXML(RenderType.CONTEXT, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "favorites");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "favorites");
 							break;
 						}
 
@@ -741,7 +741,7 @@ namespace ezwizard
 							   m_contxtshortcutkey.RenderAsXML(RenderType.CONTEXT, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "favorites");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "favorites");
 							break;
 						}
 
@@ -764,19 +764,19 @@ namespace ezwizard
                             // seventh tab means adding it to each case and to the default.
                             case "bookmark":
 							   m_contxtbmhdrc1.RenderAsXML(RenderType.CONTEXT, nodeControlInfo);
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "businessprocess");
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "myinbox");
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "mytools");
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "notepad");
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "businessprocess");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "myinbox");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "mytools");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "notepad");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "wizard");
 							   break;
 							case "businessprocess":
 							   m_contxtbphdrsec1.RenderAsXML(RenderType.CONTEXT, nodeControlInfo);
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "bookmark");
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "myinbox");
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "mytools");
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "notepad");
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "bookmark");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "myinbox");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "mytools");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "notepad");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "wizard");
 							   break;
 							case "myinbox":
 							   // The inbox tab carries the search filters, the view-by choice, the
@@ -792,27 +792,27 @@ namespace ezwizard
 							   m_contxtperformedaction.RenderAsXML(RenderType.CONTEXT, nodeControlInfo);
 							   m_contxttxtviewby.RenderAsXML(RenderType.CONTEXT, nodeControlInfo);
 							   m_conmlmessageml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "bookmark");
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "businessprocess");
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "mytools");
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "notepad");
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "bookmark");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "businessprocess");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "mytools");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "notepad");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "wizard");
 							   break;
 							case "mytools":
 							   m_contxttoolshdrc1.RenderAsXML(RenderType.CONTEXT, nodeControlInfo);
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "bookmark");
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "businessprocess");
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "myinbox");
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "notepad");
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "bookmark");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "businessprocess");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "myinbox");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "notepad");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "wizard");
 							   break;
 							case "notepad":
 							   m_contxtnphdrc1.RenderAsXML(RenderType.CONTEXT, nodeControlInfo);
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "bookmark");
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "businessprocess");
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "myinbox");
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "mytools");
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "bookmark");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "businessprocess");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "myinbox");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "mytools");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "wizard");
 							   break;
 							case "wizard":
 							   m_concmbapplsthdr_viewtype.RenderAsXML(RenderType.CONTEXT, nodeControlInfo);
@@ -828,21 +828,21 @@ namespace ezwizard
 							   // other tree tasks, nodeScreenInfo may be changed by ref before
 							   // base.GetTaskData runs.
 							   m_conTree.GetTaskData_Tree(ref htContextItems, sTabName, sTaskName, ref nodeScreenInfo);
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "bookmark");
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "businessprocess");
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "myinbox");
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "mytools");
-							   AddDirtyTab(oScreenNode, nodeInformationInfo, "notepad");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "bookmark");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "businessprocess");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "myinbox");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "mytools");
+							   AddDirtyTab(xmlDom, nodeInformationInfo, "notepad");
 							   break;
 							// With no matching tab, all six tabs are flagged and nothing is
 							// rendered.
 							default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "bookmark");
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "businessprocess");
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "myinbox");
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "mytools");
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "notepad");
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "bookmark");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "businessprocess");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "myinbox");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "mytools");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "notepad");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard");
 							break;
 						}
 						break;
@@ -861,7 +861,7 @@ namespace ezwizard
 							   m_conmlwizardstepml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -876,7 +876,7 @@ namespace ezwizard
 							   m_contxtnew_activitydesc.RenderAsXML(RenderType.CONTEXT, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -897,7 +897,7 @@ namespace ezwizard
 							   m_conmlwizardstepml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -918,7 +918,7 @@ namespace ezwizard
 							   m_conmlwizardstepml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -931,7 +931,7 @@ namespace ezwizard
 							   m_conmlcategorygrid.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "favorites");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "favorites");
 							break;
 						}
 
@@ -947,7 +947,7 @@ namespace ezwizard
 							   m_contxtshortcutkey.RenderAsXML(RenderType.CONTEXT, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "favorites");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "favorites");
 							break;
 						}
 
@@ -960,7 +960,7 @@ namespace ezwizard
 							   m_conmlmessageml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "myinbox");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "myinbox");
 							break;
 						}
 
@@ -981,7 +981,7 @@ namespace ezwizard
 							   m_conmlwizardstepml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -998,7 +998,7 @@ namespace ezwizard
 							   m_conmlwizardstepml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -1018,7 +1018,7 @@ namespace ezwizard
 							   m_conmlwizardstepml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -1039,7 +1039,7 @@ namespace ezwizard
 							   m_conmlwizardstepml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -1054,7 +1054,7 @@ namespace ezwizard
 							   m_conmlmessageml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "myinbox");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "myinbox");
 							break;
 						}
 
@@ -1070,7 +1070,7 @@ namespace ezwizard
 							   m_contxtlaunchdatetime.RenderAsXML(RenderType.CONTEXT, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "menutag");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "menutag");
 							break;
 						}
 
@@ -1091,7 +1091,7 @@ namespace ezwizard
 							   m_conmlwizardstepml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -1120,7 +1120,7 @@ namespace ezwizard
 							   m_conhdnwizard_step_seq.RenderAsXML(RenderType.CONTEXT, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -1134,7 +1134,7 @@ namespace ezwizard
 							   m_conmlapplist_ml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard");
 							break;
 						}
 
@@ -1154,7 +1154,7 @@ namespace ezwizard
 							   m_conmlwizardstepml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -1176,7 +1176,7 @@ namespace ezwizard
 							   m_conmlwizardstepml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -1206,7 +1206,7 @@ namespace ezwizard
                                     m_conmlwizardstepml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
                                     break;
                                 default:
-                                    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+                                    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
                                     break;
                             }
 
@@ -1223,7 +1223,7 @@ namespace ezwizard
 							   m_conmlwizardstepml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -1244,7 +1244,7 @@ namespace ezwizard
 							   m_conmlwizardstepml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -1264,7 +1264,7 @@ namespace ezwizard
 							   m_conmlwizardstepml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -1285,7 +1285,7 @@ namespace ezwizard
 							   m_conmlwizardstepml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -1310,7 +1310,7 @@ namespace ezwizard
 							   m_conmlwizardstepml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -1328,7 +1328,7 @@ namespace ezwizard
 							   m_conmlwizardstepml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -1350,7 +1350,7 @@ namespace ezwizard
 							   m_conmlwizardstepml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -1371,7 +1371,7 @@ namespace ezwizard
 							   m_conmlwizardml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -1392,7 +1392,7 @@ namespace ezwizard
 							   m_conmlwizardstepml.RenderAsXML(RenderType.MULTIRECORD, nodeControlInfo);
 							   break;
 							   default:
-							    AddDirtyTab(oScreenNode, nodeInformationInfo, "wizard1");
+							    AddDirtyTab(xmlDom, nodeInformationInfo, "wizard1");
 							break;
 						}
 
@@ -1417,7 +1417,7 @@ namespace ezwizard
                 // The failure is logged with the same parameter text as the trace line, under
                 // message code ILBO0017. If nodeScreenInfo is null, building this text throws too
                 // and replaces the original exception.
-                FillMessageObject("ezwizard"+" : GetTaskData(sTabName = \"" + sTabName + "\", sTaskName = \"" + sTaskName + "\",  nodeScreenInfo = \"" + nodeScreenInfo.OuterXml + "\" )", "ILBO0017", ex.Message);
+                FillMessageObject("ezwizard : GetTaskData(sTabName = \"" + sTabName + "\", sTaskName = \"" + sTaskName + "\",  nodeScreenInfo = \"" + nodeScreenInfo.OuterXml + "\" )", "ILBO0017", ex.Message);
                 // A new exception keeps the original message and sets the original as
                 // InnerException, so callers see the same text and can still reach the first stack
                 // trace.
