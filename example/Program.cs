@@ -7,7 +7,6 @@ using System.Text;
 using System.Web;
 using System.Web.SessionState;
 using System.Xml;
-using Ramco.VW.RT.AsyncResult;
 using Ramco.VW.RT.State;
 using Ramco.VW.RT.Web.Core;
 
@@ -50,8 +49,8 @@ namespace ezwizard.example
 					sQuery += (sQuery.Length > 0 ? "&" : "") + word.Substring(1);
 			SetContext(sQuery);
 			int nCalls = Session.Backend.Calls.Count;
-			string[] screen = words[0].Split('/');
-			string sILBO = screen[0], sTab = screen.Length > 1 ? screen[1] : string.Empty;
+			string[] screenAndTab = words[0].Split('/');
+			string sILBO = screenAndTab[0], sTab = screenAndTab.Length > 1 ? screenAndTab[1] : string.Empty;
 			try
 			{
 				int nFirst = words[1] == "link" ? 3 : 2;
@@ -93,7 +92,7 @@ namespace ezwizard.example
 				bOk = m_Async ? screen.EndPreProcess3(screen.BeginPreProcess3(null, Request("load"))) : screen.PreProcess3();
 			if (!bOk)
 				m_Out.AppendLine("load of " + sILBO + " failed");
-			Render(screen, doc => screen.GetScreenData(sTab, doc));
+			Render(doc => screen.GetScreenData(sTab, doc));
 		}
 
 		private void Task(string sILBO, string sTab, string sTask, XmlDocument posted)
@@ -113,7 +112,7 @@ namespace ezwizard.example
 			else
 				bOk = screen.PerformTask(string.Empty, sTask, string.Empty, out sTargetURL);
 			m_Out.AppendLine("task " + sTask + (bOk ? " done" : " failed") + (sTargetURL.Length > 0 ? ", target " + sTargetURL : ""));
-			Render(screen, doc => screen.GetTaskData(sTab, sTask, doc));
+			Render(doc => screen.GetTaskData(sTab, sTask, doc));
 			foreach (SessionManager.Launch launch in Session.Launches.GetRange(nLaunches, Session.Launches.Count - nLaunches))
 			{
 				m_Out.AppendLine("launch " + launch.Activity + "/" + launch.ILBO + (launch.Opened ? "" : " recorded, not opened: no such screen here"));
@@ -127,7 +126,7 @@ namespace ezwizard.example
 			CILBO screen = Session.GetScreen(Session.Activity.ActivityName, sILBO) ?? Session.OpenScreen(sILBO);
 			foreach (XmlElement item in posted.SelectNodes("//c"))
 				screen.SetDataItem(sLinkID, item.GetAttribute("n"), 1, item.InnerText);
-			Render(screen, doc => screen.GetScreenData(string.Empty, doc));
+			Render(doc => screen.GetScreenData(string.Empty, doc));
 		}
 
 		private void Return(string sILBO, string sTab, XmlDocument posted)
@@ -139,7 +138,7 @@ namespace ezwizard.example
 				throw new Exception(sILBO + " was not launched from another screen");
 			Session.GetDataBroker().Transfer(TransferDirection.Out, launch.ParentILBO, sILBO);
 			CILBO parent = Screen(launch.ParentILBO);
-			Render(parent, doc => parent.GetScreenData(string.Empty, doc));
+			Render(doc => parent.GetScreenData(string.Empty, doc));
 		}
 
 		private CILBO Screen(string sILBO)
@@ -157,7 +156,7 @@ namespace ezwizard.example
 			return req;
 		}
 
-		private void Render(CILBO screen, Action<XmlNode> render)
+		private void Render(Action<XmlNode> render)
 		{
 			XmlDocument doc = NewScreenDocument();
 			render(doc.DocumentElement.FirstChild);

@@ -41,8 +41,6 @@ namespace Ramco.VW.RT.Web.Controls
 				m_Views.Add(sViewName);
 		}
 
-		public IList<string> Views { get { return m_Views; } }
-
 		public long RowCount
 		{
 			get
@@ -113,7 +111,7 @@ namespace Ramco.VW.RT.Web.Controls
 
 		/// <summary>
 		/// Appends &lt;c n="id"&gt; with one &lt;v n="view"&gt; per view, in rows when the control holds
-		/// more than one. Metadata renders carry the views without values.
+		/// more than one.
 		/// </summary>
 		public virtual void RenderAsXML(RenderType renderType, XmlElement eltParent)
 		{
@@ -121,11 +119,10 @@ namespace Ramco.VW.RT.Web.Controls
 			XmlElement eltCtrl = doc.CreateElement("c");
 			eltCtrl.SetAttribute("n", ControlID);
 			eltParent.AppendChild(eltCtrl);
-			bool bData = renderType != RenderType.RENDER_METADATA;
-			if (!bData || (RowCount <= 1 && !(this is Multiline)))
+			if (RowCount <= 1 && !(this is Multiline))
 			{
 				foreach (string view in m_Views)
-					AppendView(eltCtrl, view, bData ? GetControlValue(view) : null);
+					AppendView(eltCtrl, view, GetControlValue(view));
 				return;
 			}
 			for (long row = 0; row < RowCount; row++)
@@ -149,8 +146,7 @@ namespace Ramco.VW.RT.Web.Controls
 		{
 			XmlElement eltView = eltParent.OwnerDocument.CreateElement("v");
 			eltView.SetAttribute("n", sView);
-			if (sValue != null)
-				eltView.InnerText = sValue;
+			eltView.InnerText = sValue;
 			eltParent.AppendChild(eltView);
 		}
 	}

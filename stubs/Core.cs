@@ -15,7 +15,7 @@ namespace Ramco.VW.RT.Web.Core
 {
 	public enum FlowAttribute { Input, Output, OUTPUT = Output, Ignore, CONTEXTPARAM, ATTR_BO, MandatoryReceive = ATTR_BO, ATTR_CTRL, None = ATTR_CTRL }
 	public enum TransferDirection { In, BROKER_PARENT_TO_CHILD = In, Out }
-	public enum RenderType { RENDER_DATA, RENDER_METADATA, CONTEXT, MULTIRECORD, chrRender, chrRenderInlineTask }
+	public enum RenderType { RENDER_DATA, CONTEXT, MULTIRECORD, chrRender, chrRenderInlineTask }
 	public enum ControlType { Edit, TextBox, Multiline, chrHidden, chrText, chrDropDown, chrMultiline }
 
 	public interface IILBO

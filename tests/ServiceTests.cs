@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Reflection;
 using Ramco.VW.RT.Web.Core;
