@@ -310,7 +310,7 @@ namespace ezwizard
                 // The "Invalid ControlID" exception is caught by this method's own catch block, so
                 // it is also recorded under ILBO0004. When GetControlX itself fails, the failure
                 // is recorded twice and wrapped twice.
-                if ((iControl) != null)
+                if (iControl != null)
                     return iControl;
                 else
                     throw new Exception("Invalid ControlID");
